@@ -9,26 +9,6 @@ namespace DllRotation
 	{
 		private System.ComponentModel.IContainer components = null;
 
-		private void B_背景色選択_Click( object sender, EventArgs e )
-		{
-			Rotation.MouseModeSet( TagMouseModes.MM_BACK_COLOR );
-		}
-
-		private void B_背景色編集_Click( object sender, EventArgs e )
-		{
-			Rotation.MouseModeSet( TagMouseModes.MM_TOOLBAR_SELECT );
-
-			var dlg = new ColorDialog();
-
-			dlg.CustomColors = new int[] { ColorTranslator.ToWin32( PB_背景色.BackColor ) };
-			dlg.Color = PB_背景色.BackColor;
-
-			if( dlg.ShowDialog() == DialogResult.OK )
-			{
-				BackColorSet( dlg.Color );
-			}
-		}
-
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing && ( components != null ) )

@@ -487,6 +487,10 @@ namespace DllRotation
                 m_eMouseMode = MouseMode;
                 PB_Picture.SetPictureMoveMode(m_eMouseMode == TagMouseModes.MM_TOOLBAR_SELECT);
                 CursorSetByMouseMode();
+                if (BackColorSetDlg != null)
+                {
+                    BackColorSetDlg.ReviewButtonReq();
+                }
             }
         }
         internal void CursorSetByMouseMode()

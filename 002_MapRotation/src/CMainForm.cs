@@ -111,6 +111,11 @@ namespace MapRotation
 			RotationView.FileSave();
 		}
 
+		private void MI_アプリケーションの終了_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
 		/// <summary>
 		/// バージョン情報
 		/// </summary>
@@ -257,6 +262,7 @@ namespace MapRotation
 			// 
 			this.MI_アプリケーションの終了.Index = 2;
 			this.MI_アプリケーションの終了.Text = "アプリケーションの終了";
+			this.MI_アプリケーションの終了.Click += new System.EventHandler(this.MI_アプリケーションの終了_Click);
 			// 
 			// MI_ヘルプ
 			// 
