@@ -11,6 +11,7 @@ if [ -n "$need" ]; then
 fi
 dotnet build Tests/MapRotation.Tests.csproj
 source stubs/start-stubs.sh
+export XDG_CONFIG_HOME="$(mktemp -d)"	# a fresh user data folder for each run
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 MONO_IOMAP=all xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
 	Tests/bin/Debug/net48/MapRotation.Tests.dll -parallel none
