@@ -32,7 +32,7 @@ namespace DllPicture
 				DIBHeight = bmp.Height;
 				DIB = new uint[DIBWidth, DIBHeight];
 
-				// Each 32bpp pixel read as an int is 0xAARRGGBB; R and B swap places for Win32.
+				// Each 32bpp pixel read as an int is 0xAARRGGBB; SwapRB gives its Win32 colour.
 				BitmapData data = bmp.LockBits( new Rectangle( 0, 0, DIBWidth, DIBHeight ), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb );
 				int[] line = new int[DIBWidth];
 				for( int y = 0; y < DIBHeight; y++ )
@@ -40,8 +40,7 @@ namespace DllPicture
 					Marshal.Copy( data.Scan0 + y * data.Stride, line, 0, DIBWidth );
 					for( int x = 0; x < DIBWidth; x++ )
 					{
-						uint c = (uint)line[x];
-						DIB[x, y] = ( ( c & 0xff ) << 16 ) | ( c & 0xff00 ) | ( ( c >> 16 ) & 0xff );
+						DIB[x, y] = SwapRB( (uint)line[x] );
 					}
 				}
 				bmp.UnlockBits( data );
@@ -78,12 +77,20 @@ namespace DllPicture
 				{
 					int sx = Left + x;
 					uint c = ( sx >= 0 && sy >= 0 && sx < DIBWidth && sy < DIBHeight ) ? DIB[sx, sy] : 0xffffff;
-					line[x] = (int)( 0xff000000 | ( ( c & 0xff ) << 16 ) | ( c & 0xff00 ) | ( ( c >> 16 ) & 0xff ) );
+					line[x] = (int)( 0xff000000 | SwapRB( c ) );
 				}
 				Marshal.Copy( line, 0, data.Scan0 + y * data.Stride, Width );
 			}
 			bmp.UnlockBits( data );
 			return bmp;
+		}
+
+		/// <summary>
+		/// 0x??RRGGBB to 0x00BBGGRR and back: R and B change places, alpha is dropped.
+		/// </summary>
+		static uint SwapRB( uint c )
+		{
+			return ( ( c & 0xff ) << 16 ) | ( c & 0xff00 ) | ( ( c >> 16 ) & 0xff );
 		}
 
 		public int GetDIBWidth()
