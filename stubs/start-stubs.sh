@@ -6,6 +6,6 @@
 STUBS="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
 export PATH="$STUBS/bin:$PATH"
 if ! (echo > /dev/tcp/127.0.0.1/8931) 2>/dev/null; then
-	(cd "$STUBS/www" && python3 -m http.server 8931 --bind 127.0.0.1 >/dev/null 2>&1 &)
+	(cd "$STUBS/www" && exec python3 -m http.server 8931 --bind 127.0.0.1) </dev/null >/dev/null 2>&1 &
 	sleep 1
 fi
