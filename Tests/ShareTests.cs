@@ -91,5 +91,25 @@ namespace MapRotation.Tests
 			Assert.Contains("2.3.0", CheckWith("2.3.0"));
 			Assert.Equal("最新バージョンです。", CheckWith("2.2.4"));
 		}
+
+		[Fact]
+		public void HelpMenuOpensTheManualSupportAndReportPages()
+		{
+			string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/opened.log");
+			File.Delete(log);
+			using (var form = new CMainForm())
+			{
+				form.InitOpenFile = null;
+				form.Show();
+				((MenuItem)StartTests.Field(form, "MI_取扱説明書")).PerformClick();
+				((MenuItem)StartTests.Field(form, "MI_サポートページ")).PerformClick();
+				((MenuItem)StartTests.Field(form, "MI_不具合報告")).PerformClick();
+				form.Close();
+			}
+			for (int i = 0; i < 50 && (!File.Exists(log) || File.ReadAllLines(log).Length < 3); i++) Thread.Sleep(100);
+			Assert.Equal(new[] { "http://127.0.0.1:18931/manual/", "http://127.0.0.1:18931/support/",
+				"http://127.0.0.1:18931/report/?name=%E5%9B%9E%E8%BB%A2%E5%B0%82%E7%A7%91&version=2.2.4" },
+				File.ReadAllLines(log).OrderBy(l => l.Length));
+		}
 	}
 }

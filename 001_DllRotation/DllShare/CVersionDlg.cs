@@ -35,14 +35,16 @@ namespace DllShare
 			L_Copyright.Text = "Copyright (C) " + ShareData.CopyrightYear;
 		}
 
+		// Pages open through the desktop's opener: Mono's Process.Start of an address finds
+		// xdg-open but never runs it.
 		public static void ViewManual()
 		{
-			Process.Start( ConfigurationManager.AppSettings["ManualAddress"] );
+			Process.Start( "xdg-open", ConfigurationManager.AppSettings["ManualAddress"] );
 		}
 
 		public static void ErrorReportReq( CShareData ShareData )
 		{
-			Process.Start( ConfigurationManager.AppSettings["ErrorReportAddress"] + "?name=" + Uri.EscapeDataString( ShareData.Name ) + "&version=" + ShareData.Version );
+			Process.Start( "xdg-open", ConfigurationManager.AppSettings["ErrorReportAddress"] + "?name=" + Uri.EscapeDataString( ShareData.Name ) + "&version=" + ShareData.Version );
 		}
 	}
 }

@@ -139,7 +139,7 @@ namespace MapRotation
 		/// </summary>
 		private void MI_サポートページ_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(CShareData.SupportWebAddress);
+			System.Diagnostics.Process.Start("xdg-open", CShareData.SupportWebAddress);
 		}
 
 		/// <summary>
