@@ -7,7 +7,7 @@ need=""
 for p in mono-devel libgdiplus xvfb xauth; do dpkg -s $p >/dev/null 2>&1 || need="$need $p"; done
 if [ -n "$need" ]; then
 	SUDO=""; [ "$(id -u)" = 0 ] || SUDO=sudo
-	$SUDO apt-get update -q && $SUDO DEBIAN_FRONTEND=noninteractive apt-get install -y -q $need
+	$SUDO apt-get update -q && $SUDO env DEBIAN_FRONTEND=noninteractive apt-get install -y -q $need
 fi
 dotnet build Tests/MapRotation.Tests.csproj
 source stubs/start-stubs.sh
