@@ -62,6 +62,10 @@ namespace MapRotation
 
 			ShareData.OpenCheck();
 
+			// Mono scales the control's parts by the font but not the control itself, which then
+			// clips the picture. It is fitted to the window with the designer's margins.
+			RotationView.Size = ClientSize - new Size(4, 4);
+
 			// Must be recorded before Init becomes true. Otherwise the first resize delta is taken
 			// from an empty size.
 			OldClientSize = ClientSize;
