@@ -90,6 +90,23 @@ namespace MapRotation.Tests
 			}
 		}
 
+		/// <summary>A wheel turn over the picture with Ctrl held (Mono keeps the key state in its X11 keyboard).</summary>
+		void CtrlWheel( int delta )
+		{
+			object keyboard = typeof( Control ).Assembly.GetType( "System.Windows.Forms.XplatUIX11" )
+				.GetField( "Keyboard", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public ).GetValue( null );
+			byte[] keys = Field<byte[]>( keyboard, "key_state_table" );
+			keys[0x11] = 0x80;
+			try
+			{
+				Rot.PB_Picture.PB_MainPicture_MouseWheel( Rot.PB_Picture, new MouseEventArgs( MouseButtons.None, 0, 10, 10, delta ) );
+			}
+			finally
+			{
+				keys[0x11] = 0;
+			}
+		}
+
 		Size ViewSize => new Size( DIB.MaxX - DIB.MinX, DIB.MaxY - DIB.MinY );
 
 		[Fact]
@@ -147,6 +164,18 @@ namespace MapRotation.Tests
 			Assert.Equal( 1.41f, w / h, 2 );
 			// 80×40 is wider than A4, so the height is kept and the width cut.
 			Assert.Equal( 40, h, 1 );
+
+			// Ctrl+wheel grows the frame; turned down on a frame smaller than two steps, it stays as it is.
+			CtrlWheel( 120 );
+			Assert.Equal( w + 240, Frame.Point2.X - Frame.Point1.X, 1 );
+			CtrlWheel( -120 );
+			CtrlWheel( -120 );
+			Assert.Equal( w, Frame.Point2.X - Frame.Point1.X, 1 );
+			Assert.Equal( h, Frame.Point2.Y - Frame.Point1.Y, 1 );
+
+			// Another image starts with no frame.
+			Rot.OpenFile( Picture( "b.png", 40, 30, ImageFormat.Png ) );
+			Assert.Null( Frame );
 		}
 
 		[Fact]
@@ -193,6 +222,18 @@ namespace MapRotation.Tests
 				Assert.Equal( new Size( (int)Frame.Point2.X - (int)Frame.Point1.X, (int)Frame.Point2.Y - (int)Frame.Point1.Y ), img.Size );
 			}
 			Assert.Equal( app1, File.ReadAllBytes( saved ).Skip( 2 ).Take( app1.Length ).ToArray() );
+
+			// A copy that cannot be written is told, and the change is kept for the next save.
+			Field<Button>( Rot, "B_P10" ).PerformClick();
+			File.Delete( saved );
+			Directory.CreateDirectory( saved );
+			string text = null;
+			using( new ModalAnswer( f => { text = ModalAnswer.MessageText( f ); return DialogResult.OK; } ) )
+			{
+				Rot.FileSave();
+			}
+			Assert.Equal( "ファイルを保存できません。", text );
+			Assert.True( Field<bool>( Rot, "FileDataChange" ) );
 		}
 
 		[Theory]

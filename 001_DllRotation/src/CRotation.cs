@@ -75,6 +75,13 @@ namespace DllRotation
         /// unconstrained.
         /// </summary>
         float AspectRatio = 0;
+        /// <summary>
+        /// Cursors from the embedded resources, loaded once and reused on every mouse move.
+        /// </summary>
+        static readonly Cursor ZoomInCursor = new Cursor(new System.IO.MemoryStream(DllRotation.Properties.Resources.CursorZoomIn));
+        static readonly Cursor GetColorCursor = new Cursor(new System.IO.MemoryStream(DllRotation.Properties.Resources.CursorGetColor));
+        static readonly Cursor TateCursor = new Cursor(new System.IO.MemoryStream(DllRotation.Properties.Resources.CursorTate));
+        static readonly Cursor YokoCursor = new Cursor(new System.IO.MemoryStream(DllRotation.Properties.Resources.CursorYoko));
 
         public CRotation()
         {
@@ -193,6 +200,9 @@ namespace DllRotation
             }
             Angle = 0;
             SetRotateText(Angle);
+            // The crop frame belongs to the previous image.
+            FreeSizeBoundary = null;
+            PB_Picture.ClearPictureObjects();
             // Rotates once at angle 0 before InitSetStreem hands the DIB to the viewer, the same
             // order ReView uses with SetStreem.
             DIBData.Rotate(Angle);
@@ -239,10 +249,19 @@ namespace DllRotation
             // CPictureFile.FileSave also gets the original path and the metadata.
             string FileName = CFunction.AddFineName(System.IO.Path.GetFileName(OpenFileName), "_R");
 
-            if (DllPicture.CPictureFile.FileSave(OpenFileName, FileName, FileData, Image.FromStream(DIBData.GetBitMapData())))
+            // The change flag is cleared only when the copy was written; a failure is told.
+            using (System.IO.MemoryStream SaveStream = DIBData.GetBitMapData())
+            using (Image SaveImage = Image.FromStream(SaveStream))
             {
+                if (DllPicture.CPictureFile.FileSave(OpenFileName, FileName, FileData, SaveImage))
+                {
+                    FileDataChange = false;
+                }
+                else
+                {
+                    MessageBox.Show("ファイルを保存できません。");
+                }
             }
-            FileDataChange = false;
             // Passing -1 keeps the size-mode toggles as they are while the buttons are refreshed.
             ButtonView(-1);
         }
@@ -495,18 +514,18 @@ namespace DllRotation
         }
         internal void CursorSetByMouseMode()
         {
-            // Zoom and colour-pick cursors load from embedded resources, with a new Cursor created
-            // on each call. Other modes leave the cursor as it is.
+            // Zoom and colour-pick cursors come from embedded resources, loaded once. Other modes
+            // leave the cursor as it is.
             switch (m_eMouseMode)
             {
                 case TagMouseModes.MM_TOOLBAR_ZOOMIN:
-                    this.Cursor = new Cursor(new System.IO.MemoryStream(DllRotation.Properties.Resources.CursorZoomIn));
+                    this.Cursor = ZoomInCursor;
                     break;
                 case TagMouseModes.MM_TOOLBAR_SELECT:
                     this.Cursor = Cursors.Default;
                     break;
                 case TagMouseModes.MM_BACK_COLOR:
-                    this.Cursor = new Cursor(new System.IO.MemoryStream(DllRotation.Properties.Resources.CursorGetColor));
+                    this.Cursor = GetColorCursor;
                     break;
             }
         }
@@ -581,11 +600,11 @@ namespace DllRotation
                     {
                         case 1:
                         case 2:
-                            Cursor = new Cursor(new System.IO.MemoryStream(DllRotation.Properties.Resources.CursorTate));
+                            Cursor = TateCursor;
                             return false;
                         case 3:
                         case 4:
-                            Cursor = new Cursor(new System.IO.MemoryStream(DllRotation.Properties.Resources.CursorYoko));
+                            Cursor = YokoCursor;
                             return false;
                         default:
                             CursorSetByMouseMode();
@@ -687,7 +706,8 @@ namespace DllRotation
         /// <summary>
         /// Ctrl plus wheel resizes the frame around its centre while keeping its shape. Each side
         /// of the longer dimension moves by Delta, and the shorter one is scaled to match. Example:
-        /// 400×200 with Delta 120 gives 640×320. Without Ctrl, or with no frame, it returns false.
+        /// 400×200 with Delta 120 gives 640×320. Without Ctrl, with no frame, or when a turn down
+        /// would leave no frame, it returns false.
         /// </summary>
         bool IPicture.Picture_MouseWheel(MouseEventArgs e , PointF bitMapPoint )
         {
@@ -709,6 +729,11 @@ namespace DllRotation
                     {
                         H_Delta = e.Delta * X / Y;
                         V_Delta = e.Delta;
+                    }
+                    // A turn down that would bring the edges together or past each other is ignored.
+                    if (X + H_Delta * 2 < 1 || Y + V_Delta * 2 < 1)
+                    {
+                        return false;
                     }
                     FreeSizeBoundary.Point1 = new PointF(FreeSizeBoundary.Point1.X - H_Delta, FreeSizeBoundary.Point1.Y - V_Delta);
                     FreeSizeBoundary.Point2 = new PointF(FreeSizeBoundary.Point2.X + H_Delta, FreeSizeBoundary.Point2.Y + V_Delta);

@@ -125,9 +125,10 @@ namespace MapRotation
 		/// </summary>
 		private void MI_バージョン情報_Click(object sender, EventArgs e)
 		{
-			Cバージョン情報 Dlg = new Cバージョン情報(ShareData);
-
-			Dlg.ShowDialog();
+			using (Cバージョン情報 Dlg = new Cバージョン情報(ShareData))
+			{
+				Dlg.ShowDialog();
+			}
 		}
 
 		/// <summary>
