@@ -29,6 +29,12 @@ namespace DllRotation {
         private int FreeSizeBoundaryMoveMode = 0;
         private PointF FreeSizeBoundaryMousePoint;
         private float AspectRatio;
+        // Cursors from the embedded resources, loaded once and reused on every mouse move.
+        private static readonly Cursor ZoomInCursor = new Cursor(new MemoryStream(Resources.CursorZoomIn));
+        private static readonly Cursor GetColorCursor = new Cursor(new MemoryStream(Resources.CursorGetColor));
+        private static readonly Cursor TateCursor = new Cursor(new MemoryStream(Resources.CursorTate));
+        private static readonly Cursor YokoCursor = new Cursor(new MemoryStream(Resources.CursorYoko));
+        private static readonly Cursor MoveWakuCursor = new Cursor(new MemoryStream(Resources.CursorMoveWaku));
 
         /// <summary>マウスモード
         /// 
@@ -153,8 +159,10 @@ namespace DllRotation {
                 DIBData.SetRotateDIBData(ImageStream);
             }
 
-            // A new file always starts unrotated with its change flag cleared.
+            // A new file always starts unrotated, with no crop frame and its change flag cleared.
             Angle = 0;
+            FreeSizeBoundary = null;
+            PB_Picture.ClearPictureObjects();
             SetRotateText(Angle);
             DIBData.Rotate(Angle);
 
@@ -198,8 +206,15 @@ namespace DllRotation {
                 }
                 // The copy is saved under the same file name with "_R" added.
                 string strFileName = CFunction.AddFineName(Path.GetFileName(OpenFileName), "_R");
-                CPictureFile.FileSave(OpenFileName, strFileName, FileData, Image.FromStream(DIBData.GetBitMapData()));
-                FileDataChange = false;
+                // The change flag is cleared only when the copy was written; a failure is told.
+                using (MemoryStream SaveStream = DIBData.GetBitMapData())
+                using (Image SaveImage = Image.FromStream(SaveStream)) {
+                    if (CPictureFile.FileSave(OpenFileName, strFileName, FileData, SaveImage)) {
+                        FileDataChange = false;
+                    } else {
+                        MessageBox.Show("ファイルを保存できません。");
+                    }
+                }
                 // A value of -1 updates the buttons but leaves the menu check marks as they are.
                 ButtonView(-1);
             } else {
@@ -425,10 +440,10 @@ namespace DllRotation {
                     SetCursor(Cursors.Default);
                     break;
                 case TagMouseModes.MM_TOOLBAR_ZOOMIN:
-                    SetCursor(new Cursor(new MemoryStream(Resources.CursorZoomIn)));
+                    SetCursor(ZoomInCursor);
                     break;
                 case TagMouseModes.MM_BACK_COLOR:
-                    SetCursor(new Cursor(new MemoryStream(Resources.CursorGetColor)));
+                    SetCursor(GetColorCursor);
                     break;
             }
         }
@@ -487,7 +502,7 @@ namespace DllRotation {
                 FreeSizeBoundaryMousePoint = BitMapPoint;
                 FreeSizeBoundaryMoveMode = PB_Picture.GetMousePosition(BitMapPoint, FreeSizeBoundary);
                 if (e.Button == MouseButtons.Right) {
-                    Cursor = new Cursor(new MemoryStream(Resources.CursorMoveWaku));
+                    Cursor = MoveWakuCursor;
                 }
             }
         }
@@ -502,11 +517,11 @@ namespace DllRotation {
                     switch (MoveMode) {
                         case 1:
                         case 2:
-                            Cursor = new Cursor(new MemoryStream(Resources.CursorTate));
+                            Cursor = TateCursor;
                             return false;
                         case 3:
                         case 4:
-                            Cursor = new Cursor(new MemoryStream(Resources.CursorYoko));
+                            Cursor = YokoCursor;
                             return false;
                         default:
                             CursorSetByMouseMode();
@@ -567,7 +582,7 @@ namespace DllRotation {
                             FreeSizeBoundary.Point1 = new PointF(FreeSizeBoundary.Point1.X + Xoffset, FreeSizeBoundary.Point1.Y + Yoffset);
                             FreeSizeBoundary.Point2 = new PointF(FreeSizeBoundary.Point2.X + Xoffset, FreeSizeBoundary.Point2.Y + Yoffset);
                             FreeSizeBoundaryMousePoint = BitMapPoint;
-                            Cursor = new Cursor(new MemoryStream(Resources.CursorMoveWaku));
+                            Cursor = MoveWakuCursor;
                             return true;
                         }
                     }
@@ -605,6 +620,10 @@ namespace DllRotation {
                 } else {
                     Xoffset2 = e.Delta * Xoffset / Yoffset;
                     Yoffset2 = e.Delta;
+                }
+                // A turn down that would bring the edges together or past each other is ignored.
+                if (Xoffset + Xoffset2 * 2 < 1 || Yoffset + Yoffset2 * 2 < 1) {
+                    return false;
                 }
 
                 FreeSizeBoundary.Point1 = new PointF(FreeSizeBoundary.Point1.X - Xoffset2, FreeSizeBoundary.Point1.Y - Yoffset2);
