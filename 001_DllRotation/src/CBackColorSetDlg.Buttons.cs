@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DllShare;
 
-#nullable disable
-
 namespace DllRotation
 {
 	public partial class CBackColorSetDlg : Form
