@@ -242,7 +242,7 @@ namespace DllRotation
             this.Controls.Add(this.TB_ToolBar);
             this.Name = "CRotation";
             this.Size = new System.Drawing.Size(703, 534);
-            this.Load += new System.EventHandler(this.CRotation2_Load);
+            this.Load += new System.EventHandler(this.CRotation_Load);
             ((System.ComponentModel.ISupportInitialize)(this.PB_Picture)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -91,7 +91,7 @@ namespace DllRotation
             PB_Picture.AllowDrop = true;
         }
 
-        private void CRotation2_Load(object sender, EventArgs e)
+        private void CRotation_Load(object sender, EventArgs e)
         {
             // Matches the viewer's panning to the starting mouse mode. CBackup.LoadFile here pairs
             // with CBackup.SaveFile in CheckFormClosing.
