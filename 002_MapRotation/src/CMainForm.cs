@@ -176,9 +176,9 @@ namespace MapRotation
 			{
 				// Passes the change in size, not the new size. For example, 824x538 to 900x600
 				// gives (76, 62). Shrinking gives negative values.
-				Size NowSize = ClientSize - (Size)OldClientSize;
+				Size DeltaSize = ClientSize - OldClientSize;
 
-				RotationView.ResizeReq(NowSize);
+				RotationView.ResizeReq(DeltaSize);
 
 				// Updated after every event, so each delta counts only the latest change.
 				OldClientSize = ClientSize;
@@ -222,7 +222,7 @@ namespace MapRotation
 		{
 			this.components = new System.ComponentModel.Container();
 			this.MM_Menu = new System.Windows.Forms.MainMenu(this.components);
-			this.menuItem3 = new System.Windows.Forms.MenuItem();
+			this.MI_ファイル = new System.Windows.Forms.MenuItem();
 			this.MI_ファイルを開く = new System.Windows.Forms.MenuItem();
 			this.MI_ファイルに保存 = new System.Windows.Forms.MenuItem();
 			this.MI_アプリケーションの終了 = new System.Windows.Forms.MenuItem();
@@ -239,17 +239,17 @@ namespace MapRotation
 			// MM_Menu
 			// 
 			this.MM_Menu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-			this.menuItem3,
+			this.MI_ファイル,
 			this.MI_ヘルプ});
 			// 
-			// menuItem3
+			// MI_ファイル
 			// 
-			this.menuItem3.Index = 0;
-			this.menuItem3.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.MI_ファイル.Index = 0;
+			this.MI_ファイル.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 			this.MI_ファイルを開く,
 			this.MI_ファイルに保存,
 			this.MI_アプリケーションの終了});
-			this.menuItem3.Text = "ファイル(&F)";
+			this.MI_ファイル.Text = "ファイル(&F)";
 			// 
 			// MI_ファイルを開く
 			// 
@@ -346,7 +346,7 @@ namespace MapRotation
 
 		private DllRotation.CRotation RotationView;
 		private System.Windows.Forms.MainMenu MM_Menu;
-		private System.Windows.Forms.MenuItem menuItem3;
+		private System.Windows.Forms.MenuItem MI_ファイル;
 		private System.Windows.Forms.MenuItem MI_ファイルを開く;
 		private System.Windows.Forms.MenuItem MI_ファイルに保存;
 		public System.Windows.Forms.MenuItem MI_アプリケーションの終了;
