@@ -94,11 +94,11 @@ namespace DllRotation
 
 				var serializer = new XmlSerializer( typeof( CBackup ) );
 
-				using( var dialog = new StreamWriter( Path ) )
+				using( var sw = new StreamWriter( Path ) )
 				{
-					serializer.Serialize( dialog, Backup );
-					dialog.Flush();
-				}	//				using( var dialog = ...
+					serializer.Serialize( sw, Backup );
+					sw.Flush();
+				}	//				using( var sw = ...
 			}
 			catch
 			{
