@@ -136,8 +136,8 @@ namespace DllRotation
 						int j2 = j - XShift;
 						int i2 = i - YShift;
 
-						float j3 = (float)j2 - W2;
-						float i3 = (float)i2 - H2;
+						float j3 = j2 - W2;
+						float i3 = i2 - H2;
 
                         //回転後の境界をチェック
                         //x座標、y座標ともに元の画像の範囲内ならば色データを代入
