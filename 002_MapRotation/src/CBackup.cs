@@ -26,15 +26,15 @@ namespace MapRotation
 		/// </summary>
 		internal static void LoadFile()
 		{
-			CBackup File = new CBackup();
+			CBackup Backup = new CBackup();
 			bool Check = false;
-			bool IgnoreError = false;
+			bool Retry = false;
 			string DataPath = DllShare.CApp.GetUserAppDataPath() + @"\DATA\SetupData.xml";
 			string BackupPath = DllShare.CApp.GetUserAppDataPath() + @"\DATA\SetupData.xbak";
 
-			// Repeats only after a failed read that left IgnoreError true, and only while
+			// Repeats only after a failed read that left Retry true, and only while
 			// LoadFileSet returns true. A successful read always stops the loop.
-			while (DllShare.CFile.LoadFileSet(ref IgnoreError, DataPath, BackupPath) == true)
+			while (DllShare.CFile.LoadFileSet(ref Retry, DataPath, BackupPath) == true)
 			{
 				XmlSerializer Xs = new XmlSerializer(typeof(CBackup));
 				XmlReaderSettings Settings = new XmlReaderSettings();
@@ -47,12 +47,12 @@ namespace MapRotation
 					{
 						try
 						{
-							File = (CBackup)Xs.Deserialize(xr); // 読み込み
+							Backup = (CBackup)Xs.Deserialize(xr); // 読み込み
 							Check = true;
 						}
 						catch
 						{
-							DllShare.CFile.LoadErrorAction(ref IgnoreError, "SetupDataファイル");
+							DllShare.CFile.LoadErrorAction(ref Retry, "SetupDataファイル");
 
 						}
 					}
@@ -61,16 +61,16 @@ namespace MapRotation
 				{
 					break;
 				}
-				if (IgnoreError == false)
+				if (Retry == false)
 				{
 					break;
 				}
 			}
 
-			// If no read succeeded, File still holds the field defaults (0, false, 16777215).
-			DllRotation.CRotateDIB.ViewSizeMax = File.ViewSizeMax;
-			DllRotation.CRotateDIB.UseOriginalPicture = File.UseOriginalPicture;
-			DllRotation.CRotateDIB.BackColor = File.BackColor;
+			// If no read succeeded, Backup still holds the field defaults (0, false, 16777215).
+			DllRotation.CRotateDIB.ViewSizeMax = Backup.ViewSizeMax;
+			DllRotation.CRotateDIB.UseOriginalPicture = Backup.UseOriginalPicture;
+			DllRotation.CRotateDIB.BackColor = Backup.BackColor;
 			// A stored value of 2 is loaded as 1, so 2 never reaches CRotateDIB from this file.
 			if(DllRotation.CRotateDIB.ViewSizeMax == 2)
 			{
@@ -90,11 +90,11 @@ namespace MapRotation
 		/// </summary>
 		internal static void SaveFile()
 		{
-			CBackup File = new CBackup();
+			CBackup Backup = new CBackup();
 
-			File.ViewSizeMax = DllRotation.CRotateDIB.ViewSizeMax;
-			File.UseOriginalPicture = DllRotation.CRotateDIB.UseOriginalPicture;
-			File.BackColor = DllRotation.CRotateDIB.BackColor;
+			Backup.ViewSizeMax = DllRotation.CRotateDIB.ViewSizeMax;
+			Backup.UseOriginalPicture = DllRotation.CRotateDIB.UseOriginalPicture;
+			Backup.BackColor = DllRotation.CRotateDIB.BackColor;
 
 			// Any failure here is ignored: the settings are not saved and nothing is reported.
 			try
@@ -113,7 +113,7 @@ namespace MapRotation
 				// StreamWriter replaces the whole file, which is why FileBackup is called first.
 				using (StreamWriter sw = new StreamWriter(DataPath))
 				{
-					Xs.Serialize(sw, File);
+					Xs.Serialize(sw, Backup);
 					sw.Flush();
 				}
 
