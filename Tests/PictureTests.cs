@@ -110,7 +110,7 @@ namespace MapRotation.Tests
 		Size ViewSize => new Size( DIB.MaxX - DIB.MinX, DIB.MaxY - DIB.MinY );
 
 		[Fact]
-		public void Job2_OpenGoodImage_UnreadableShowsMessageAndChangesNothing()
+		public void OpenGoodImage_UnreadableShowsMessageAndChangesNothing()
 		{
 			Rot.OpenFile( Picture( "a.png", 40, 30, ImageFormat.Png ) );
 			CRotateDIB opened = DIB;
@@ -130,7 +130,7 @@ namespace MapRotation.Tests
 		}
 
 		[Fact]
-		public void Job3_StepRotatesTheOutput()
+		public void StepRotatesTheOutput()
 		{
 			Rot.OpenFile( Picture( "a.png", 40, 30, ImageFormat.Png ) );
 			uint[,] before = (uint[,])DIB.DIB.Clone();
@@ -140,7 +140,7 @@ namespace MapRotation.Tests
 		}
 
 		[Fact]
-		public void Job5_FixSizeKeepsOriginal_MaxSizeFitsRotated()
+		public void FixSizeKeepsOriginal_MaxSizeFitsRotated()
 		{
 			Rot.OpenFile( Picture( "a.png", 40, 30, ImageFormat.Png ) );
 			Field<Button>( Rot, "B_P10" ).PerformClick();
@@ -154,7 +154,7 @@ namespace MapRotation.Tests
 		}
 
 		[Fact]
-		public void Job6_FrameKeepsChosenRatio()
+		public void FrameKeepsChosenRatio()
 		{
 			Rot.OpenFile( Picture( "a.png", 80, 40, ImageFormat.Png ) );
 			Trim( "A4" );
@@ -179,7 +179,7 @@ namespace MapRotation.Tests
 		}
 
 		[Fact]
-		public void Job9_PickedBackColourFillsCorners()
+		public void PickedBackColourFillsCorners()
 		{
 			Rot.OpenFile( Picture( "a.png", 80, 40, ImageFormat.Png ) );
 			Call( Rot, "B_背景色_Click", Rot, EventArgs.Empty );
@@ -200,7 +200,7 @@ namespace MapRotation.Tests
 		}
 
 		[Fact]
-		public void Job10_SaveWritesFrameSizeAndKeepsExif()
+		public void SaveWritesFrameSizeAndKeepsExif()
 		{
 			// A JPEG with an APP1 EXIF segment put in by hand after SOI.
 			byte[] jpeg = File.ReadAllBytes( Picture( "plain.jpg", 120, 80, ImageFormat.Jpeg ) );
@@ -240,7 +240,7 @@ namespace MapRotation.Tests
 		[InlineData( 0, 30, 40 )]
 		[InlineData( 90, 40, 30 )]
 		[InlineData( 45, 49, 49 )]
-		public void Rule_RotationBoundsFitTheRotatedImageCentredOnTheCanvas( float angle, int w, int h )
+		public void RotationBoundsFitTheRotatedImageCentredOnTheCanvas( float angle, int w, int h )
 		{
 			CRotateDIB dib = new CRotateDIB();
 			dib.SetRotateDIBData( new MemoryStream( File.ReadAllBytes( Picture( "a.png", 30, 40, ImageFormat.Png ) ) ) );
@@ -257,7 +257,7 @@ namespace MapRotation.Tests
 		}
 
 		[Fact]
-		public void Rule_EdgeHitTestUsesScreenDistance()
+		public void EdgeHitTestUsesScreenDistance()
 		{
 			Rot.OpenFile( Picture( "a.png", 30, 40, ImageFormat.Png ) );
 			CPicture pb = Rot.PB_Picture;
@@ -276,7 +276,7 @@ namespace MapRotation.Tests
 		}
 
 		[Fact]
-		public void Rule_DIBHoldsWin32Colours()
+		public void DIBHoldsWin32Colours()
 		{
 			Color c = Color.FromArgb( 10, 20, 30 );
 			MemoryStream png = new MemoryStream();
